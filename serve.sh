@@ -9,7 +9,7 @@ FASTCGI_PORT=${FASTCGI_PORT:-$((PORT + 1))}
 run=$(mktemp -d)
 chmod 755 "$run"
 sed -e "s|@RUN@|$run|g; s|@ROOT@|$PWD/src|; s|@PORT@|$PORT|; s|@FASTCGI_PORT@|$FASTCGI_PORT|" conf/nginx.conf > "$run/nginx.conf"
-fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" > "$run/fastcgi.log" 2>&1 &
+fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" &
 fastcgi=$!
 nginx -c "$run/nginx.conf" -p "$run" &
 web=$!
