@@ -14,7 +14,7 @@ server=$!
 trap 'kill $server 2>/dev/null; wait $server; rm -rf "$work"' EXIT
 site=http://127.0.0.1:$PORT
 for _ in $(seq 120); do
-    curl -s -o /dev/null "$site/Login.aspx" && break
+    curl -sf -o /dev/null "$site/Login.aspx" && break
     kill -0 $server 2>/dev/null || { cat "$work/serve.log"; echo "0 passed, 1 failed"; exit 1; }
     sleep 1
 done
