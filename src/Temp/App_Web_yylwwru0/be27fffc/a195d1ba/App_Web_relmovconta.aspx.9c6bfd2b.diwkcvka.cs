@@ -13,12 +13,12 @@ namespace PROJETO.Reports {
     ///</summary>
     public class RelMovConta : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         /// <summary>
-        /// Controle do comuns.
+        /// Controle do commonCss.
         /// </summary>
         protected global::System.Web.UI.HtmlControls.HtmlLink commonCss;
         
         /// <summary>
-        /// Controle do skins.
+        /// Controle do skinCss.
         /// </summary>
         protected global::System.Web.UI.HtmlControls.HtmlLink skinCss;
         
